@@ -1,0 +1,74 @@
+using System;
+using System.Collections;
+using System.Runtime.Serialization.Json;
+using System.ServiceModel;
+using System.Web.Script.Serialization;
+using System.Device.Location;
+
+namespace PolicyStatus
+{
+    [ServiceContract]
+    public interface IService1
+    {
+
+        /// <summary>
+        /// The string return is itself wrapped as JSON by WCF, so callers receive a quoted JSON
+        /// string containing the reply object.
+        /// </summary>
+        [OperationContract]
+        [System.ServiceModel.Web.WebInvoke(Method = "POST", RequestFormat = System.ServiceModel.Web.WebMessageFormat.Json,
+      ResponseFormat = System.ServiceModel.Web.WebMessageFormat.Json, UriTemplate = "/ESB_PolicyStatus")]
+
+        string PolicyStatusreq(Request request);
+
+    }
+
+
+
+    public class Service1 : IService1
+    {
+
+        /// <summary>
+        /// A null request or a missing PolicyProposalNo throws here, before the try, and surfaces
+        /// as a service fault.
+        /// </summary>
+        public string PolicyStatusreq(Request request)
+        {
+
+            string RequestJsonobj = request.PolicyProposalNo.ToString();
+
+            string returnData = string.Empty;
+
+            string res2 = string.Empty;
+            // The proposal number is escaped so characters like & or spaces cannot break the query
+            // string.
+            string surl = "https://policy-core.example/BaNCSServicesHL/api/UnderwritingServices/HealthMember/13.0/getEntity?proposalNumber=" + Uri.EscapeDataString(RequestJsonobj);
+            APIRequest abc = new APIRequest();
+
+            Hashtable ht = new Hashtable();
+            PolicyStatusRes res = new PolicyStatusRes();
+            DAL d = new DAL();
+            
+           
+            try
+            {
+
+                string JsonItemReq = new JavaScriptSerializer().Serialize(request);
+                abc.callApi(surl, JsonItemReq, ref res2);
+                // Strips every "200_" occurrence in the body, not just a leading prefix, so a
+                // field value containing that text is altered too.
+                res2 = res2.Replace("200_", "");
+                returnData = res.PolicyStatusResponse(res2);
+
+
+
+            }
+            catch (Exception ex)
+            {
+                ex.Message.ToString();
+            }
+            return returnData;
+        }
+
+    }
+}
