@@ -2,6 +2,43 @@ using System.Collections.Generic;
 
 namespace PolicyStatus
 {
+    public class Attribute
+    {
+    }
+
+    public class BasicdetailAttribute
+    {
+    }
+
+    public class Benefit
+    {
+    }
+
+    public class ChildRow
+    {
+    }
+
+    public class CollectionDetail
+    {
+    }
+
+    public class Column
+    {
+    }
+
+    public class ContactDetail
+    {
+    }
+
+    public class Document
+    {
+    }
+
+    public class EntityDetail
+    {
+        public EntityDetails entityDetails { get; set; }
+    }
+
     /// <summary>
     /// Shape of the core system's proposal record, matched to its JSON by property name, so names
     /// and casing must stay as the payload spells them. Fields typed object take whatever JSON

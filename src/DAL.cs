@@ -1,0 +1,6 @@
+namespace PolicyStatus
+{
+    public class DAL
+    {
+    }
+}
