@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Configuration;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.Web.Script.Serialization;
@@ -42,7 +43,7 @@ namespace PolicyStatus
             string res2 = string.Empty;
             // The proposal number is escaped so characters like & or spaces cannot break the query
             // string.
-            string surl = "https://policy-core.example/BaNCSServicesHL/api/UnderwritingServices/HealthMember/13.0/getEntity?proposalNumber=" + Uri.EscapeDataString(RequestJsonobj);
+            string surl = ConfigurationManager.AppSettings["PolicyCoreUrl"] + "/BaNCSServicesHL/api/UnderwritingServices/HealthMember/13.0/getEntity?proposalNumber=" + Uri.EscapeDataString(RequestJsonobj);
             APIRequest abc = new APIRequest();
 
             Hashtable ht = new Hashtable();
