@@ -69,8 +69,8 @@ namespace PolicyStatus
         public object suppressFlag { get; set; }
         public ProposerAddress proposerAddress { get; set; }
         /// <summary>
-        /// Only the proposal number, policy number and the payment cycle details are read when
-        /// building the reply; the other members are carried so the whole record can be
+        /// Only the proposal number, policy number, policy status and the payment cycle details are
+        /// read when building the reply; the other members are carried so the whole record can be
         /// deserialized.
         /// </summary>
         public List<BasicdetailAttribute> basicdetailAttribute { get; set; }
@@ -84,8 +84,8 @@ namespace PolicyStatus
 
         /// <summary>
         /// Source of the due date: each entry holds payment cycles whose name/value pairs are
-        /// searched for "Payment due date". A null here throws when iterated, which leaves the
-        /// service reply empty.
+        /// searched for "Payment due date". A null here throws when iterated, which fails the
+        /// request with a fault.
         /// </summary>
         public List<PolicyPaymentCycleDetail> policyPaymentCycleDetails { get; set; }
         public object notes { get; set; }

@@ -9,15 +9,13 @@ namespace PolicyStatus
    public class PolicyStatusRes
     {
         /// <summary>
-        /// Turns the raw getEntity JSON into the reduced reply. Returns an empty string when
-        /// anything inside the try throws; Status, LastRenewalDate and Remarks are never set and
-        /// serialize as null.
+        /// Turns the raw getEntity JSON into the reduced reply. Anything that throws goes to the
+        /// caller; LastRenewalDate and Remarks are never set and serialize as null.
         /// </summary>
         public string PolicyStatusResponse(string res2)
         {
             PolicyStatus.Response1 res = new Response1();
-            // Runs outside the try, so malformed JSON throws to the caller instead of yielding an
-            // empty string.
+            // Runs outside the try; malformed JSON throws to the caller.
             Response2 rpt3 = new JavaScriptSerializer().Deserialize<Response2>(res2);
             string returnData = string.Empty;
             try
@@ -32,6 +30,7 @@ namespace PolicyStatus
                 {
                     res.PolicyNo = rpt3.entityDetail.entityDetails.policyNumber.ToString();
                 }
+                res.Status = rpt3.entityDetail.entityDetails.policyStatus;
                 // No break on a match: if several cycles carry "Payment due date", the last one in
                 // document order wins.
                 foreach (var item in rpt3.entityDetail.entityDetails.policyPaymentCycleDetails)
@@ -58,6 +57,7 @@ namespace PolicyStatus
             catch (Exception ex)
             {
                 ex.Message.ToString();
+                throw;
             }
             return returnData;
         }

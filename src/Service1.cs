@@ -67,6 +67,7 @@ namespace PolicyStatus
             catch (Exception ex)
             {
                 ex.Message.ToString();
+                throw;
             }
             return returnData;
         }

@@ -42,12 +42,6 @@ namespace PolicyStatus.Tests
         }
 
         [Fact]
-        public void RecordWithoutPaymentCyclesGivesEmptyString()
-        {
-            Assert.Equal("", new PolicyStatusRes().PolicyStatusResponse(Record("\"proposalNumber\":\"P1\"", "")));
-        }
-
-        [Fact]
         public void MalformedJsonThrowsToTheCaller()
         {
             Assert.Throws<ArgumentException>(() => new PolicyStatusRes().PolicyStatusResponse("<html>Service Unavailable</html>"));

@@ -88,20 +88,17 @@ namespace PolicyStatus.Tests
         [Fact]
         public void RepliesWithTheProposalsStatus()
         {
-            Assert.Equal("{\"ProposalNo\":\"PR 7&8\",\"PolicyNo\":\"POL-78\",\"Status\":null,\"LastRenewalDate\":null,\"DueDate\":\"05/06/2027\",\"Remarks\":null}", Reply("PR 7&8"));
+            Assert.Equal("{\"ProposalNo\":\"PR 7&8\",\"PolicyNo\":\"POL-78\",\"Status\":\"Inforce\",\"LastRenewalDate\":null,\"DueDate\":\"05/06/2027\",\"Remarks\":null}", Reply("PR 7&8"));
             Assert.Equal("{\"ProposalNo\":\"PR9\",\"PolicyNo\":null,\"Status\":null,\"LastRenewalDate\":null,\"DueDate\":\"09/10/2027\",\"Remarks\":null}", Reply("PR9"));
         }
 
-        [Fact]
-        public void UnknownProposalGivesEmptyReply()
+        [Theory]
+        [InlineData("{\"PremiumType\":\"Annual\"}")]
+        [InlineData("{\"PremiumType\":\"Annual\",\"PolicyProposalNo\":\"PR404\"}")]
+        [InlineData("{\"PremiumType\":\"Annual\",\"PolicyProposalNo\":\"PR10\"}")]
+        public void FailureGivesFault(string json)
         {
-            Assert.Equal("", Reply("PR404"));
-        }
-
-        [Fact]
-        public void BodyWithoutProposalNoGivesFault()
-        {
-            using (HttpWebResponse response = Post("{\"PremiumType\":\"Annual\"}"))
+            using (HttpWebResponse response = Post(json))
             {
                 Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
             }
