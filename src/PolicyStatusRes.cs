@@ -1,7 +1,5 @@
 using System;
 
-using System.Runtime.Serialization.Json;
-using System.Web.Hosting;
 using System.Web.Script.Serialization;
 
 namespace PolicyStatus

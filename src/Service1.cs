@@ -1,10 +1,7 @@
 using System;
-using System.Collections;
 using System.Configuration;
-using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.Web.Script.Serialization;
-using System.Device.Location;
 
 namespace PolicyStatus
 {
@@ -46,9 +43,7 @@ namespace PolicyStatus
             string surl = ConfigurationManager.AppSettings["PolicyCoreUrl"] + "/BaNCSServicesHL/api/UnderwritingServices/HealthMember/13.0/getEntity?proposalNumber=" + Uri.EscapeDataString(RequestJsonobj);
             APIRequest abc = new APIRequest();
 
-            Hashtable ht = new Hashtable();
             PolicyStatusRes res = new PolicyStatusRes();
-            DAL d = new DAL();
             
            
             try

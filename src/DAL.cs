@@ -1,6 +1,0 @@
-namespace PolicyStatus
-{
-    public class DAL
-    {
-    }
-}
