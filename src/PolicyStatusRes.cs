@@ -12,7 +12,7 @@ namespace PolicyStatus
         /// </summary>
         public string PolicyStatusResponse(string res2)
         {
-            PolicyStatus.Response1 res = new Response1();
+            Response1 res = new Response1();
             // Runs outside the try; malformed JSON throws to the caller.
             Response2 rpt3 = new JavaScriptSerializer().Deserialize<Response2>(res2);
             string returnData = string.Empty;
@@ -21,12 +21,12 @@ namespace PolicyStatus
                 // Empty or missing numbers leave the field null in the output rather than "".
                 if (rpt3.entityDetail.entityDetails.proposalNumber != null && rpt3.entityDetail.entityDetails.proposalNumber != "")
                 {
-                    res.ProposalNo = rpt3.entityDetail.entityDetails.proposalNumber.ToString();
+                    res.ProposalNo = rpt3.entityDetail.entityDetails.proposalNumber;
                 }
 
                 if (rpt3.entityDetail.entityDetails.policyNumber !=null && rpt3.entityDetail.entityDetails.policyNumber != "")
                 {
-                    res.PolicyNo = rpt3.entityDetail.entityDetails.policyNumber.ToString();
+                    res.PolicyNo = rpt3.entityDetail.entityDetails.policyNumber;
                 }
                 res.Status = rpt3.entityDetail.entityDetails.policyStatus;
                 // No break on a match: if several cycles carry "Payment due date", the last one in
@@ -49,7 +49,7 @@ namespace PolicyStatus
 
                 // JavaScriptSerializer emits null for unset properties, so the reply always has
                 // all six keys.
-                returnData = new JavaScriptSerializer().Serialize(res).ToString();
+                returnData = new JavaScriptSerializer().Serialize(res);
 
             }
             catch (Exception ex)
