@@ -10,36 +10,36 @@ namespace PolicyStatus
         /// Turns the raw getEntity JSON into the reduced reply. Anything that throws goes to the
         /// caller; LastRenewalDate and Remarks are never set and serialize as null.
         /// </summary>
-        public string PolicyStatusResponse(string res2)
+        public string PolicyStatusResponse(string apiResponse)
         {
             Response1 res = new Response1();
             // Runs outside the try; malformed JSON throws to the caller.
-            Response2 rpt3 = new JavaScriptSerializer().Deserialize<Response2>(res2);
+            Response2 entityResponse = new JavaScriptSerializer().Deserialize<Response2>(apiResponse);
             string returnData = string.Empty;
             try
             {
                 // Empty or missing numbers leave the field null in the output rather than "".
-                if (rpt3.entityDetail.entityDetails.proposalNumber != null && rpt3.entityDetail.entityDetails.proposalNumber != "")
+                if (entityResponse.entityDetail.entityDetails.proposalNumber != null && entityResponse.entityDetail.entityDetails.proposalNumber != "")
                 {
-                    res.ProposalNo = rpt3.entityDetail.entityDetails.proposalNumber;
+                    res.ProposalNo = entityResponse.entityDetail.entityDetails.proposalNumber;
                 }
 
-                if (rpt3.entityDetail.entityDetails.policyNumber !=null && rpt3.entityDetail.entityDetails.policyNumber != "")
+                if (entityResponse.entityDetail.entityDetails.policyNumber !=null && entityResponse.entityDetail.entityDetails.policyNumber != "")
                 {
-                    res.PolicyNo = rpt3.entityDetail.entityDetails.policyNumber;
+                    res.PolicyNo = entityResponse.entityDetail.entityDetails.policyNumber;
                 }
-                res.Status = rpt3.entityDetail.entityDetails.policyStatus;
+                res.Status = entityResponse.entityDetail.entityDetails.policyStatus;
                 // No break on a match: if several cycles carry "Payment due date", the last one in
                 // document order wins.
-                foreach (var item in rpt3.entityDetail.entityDetails.policyPaymentCycleDetails)
+                foreach (var policyPaymentCycleDetail in entityResponse.entityDetail.entityDetails.policyPaymentCycleDetails)
                 {
-                    foreach (var item1 in item.paymentCycle)
+                    foreach (var paymentCycle in policyPaymentCycleDetail.paymentCycle)
                     {
-                        foreach (var item2 in item1.paymentCycleDetails)
+                        foreach (var paymentCycleDetail in paymentCycle.paymentCycleDetails)
                         {
-                            if (item2.name == "Payment due date")
+                            if (paymentCycleDetail.name == "Payment due date")
                             {
-                                res.DueDate = item2.value.ToString();
+                                res.DueDate = paymentCycleDetail.value.ToString();
                             }
                         }
 

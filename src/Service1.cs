@@ -33,15 +33,15 @@ namespace PolicyStatus
         public string PolicyStatusreq(Request request)
         {
 
-            string RequestJsonobj = request.PolicyProposalNo.ToString();
+            string proposalNo = request.PolicyProposalNo.ToString();
 
             string returnData = string.Empty;
 
-            string res2 = string.Empty;
+            string apiResponse = string.Empty;
             // The proposal number is escaped so characters like & or spaces cannot break the query
             // string.
-            string surl = ConfigurationManager.AppSettings["PolicyCoreUrl"] + "/BaNCSServicesHL/api/UnderwritingServices/HealthMember/13.0/getEntity?proposalNumber=" + Uri.EscapeDataString(RequestJsonobj);
-            APIRequest abc = new APIRequest();
+            string url = ConfigurationManager.AppSettings["PolicyCoreUrl"] + "/BaNCSServicesHL/api/UnderwritingServices/HealthMember/13.0/getEntity?proposalNumber=" + Uri.EscapeDataString(proposalNo);
+            APIRequest apiRequest = new APIRequest();
 
             PolicyStatusRes res = new PolicyStatusRes();
             
@@ -50,11 +50,11 @@ namespace PolicyStatus
             {
 
                 string JsonItemReq = new JavaScriptSerializer().Serialize(request);
-                abc.callApi(surl, JsonItemReq, ref res2);
+                apiRequest.callApi(url, JsonItemReq, ref apiResponse);
                 // Strips every "200_" occurrence in the body, not just a leading prefix, so a
                 // field value containing that text is altered too.
-                res2 = res2.Replace("200_", "");
-                returnData = res.PolicyStatusResponse(res2);
+                apiResponse = apiResponse.Replace("200_", "");
+                returnData = res.PolicyStatusResponse(apiResponse);
 
 
 
